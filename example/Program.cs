@@ -10,7 +10,7 @@ class Program
         var order = new NORTHWNDEntities1().Orders.Find(10249);
         order.Freight += 10;
         Print("update 10249", OrderRepository.Update(order));
-        var added = new Order { CustomerID = "VINET", EmployeeID = 5, OrderDate = DateTime.Today, Freight = 20, ShipCity = "Reims", ShipCountry = "France" };
+        var added = new Order { CustomerID = "VINET", Freight = 20, ShipCity = "Reims" };
         Print("add", OrderRepository.Add(added));
         Print("delete " + added.OrderID, OrderRepository.Delete(added.OrderID));
     }
@@ -20,7 +20,7 @@ class Program
         Console.WriteLine(title);
         foreach (var r in rows)
         {
-            Console.WriteLine($"  {r.OrderID} {r.CustomerID} {r.OrderDate:d} {r.ShipCity} {r.Freight} verified={r.Verified}");
+            Console.WriteLine($"  {r.OrderID} {r.CustomerID} {r.ShipCity} {r.Freight} verified={r.Verified}");
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the NORTHWND SQL Server's EF6 provider: System.Data.SQLite.EF6 writes the SQL, Microsoft.Data.Sqlite runs it.
+// Stand-in EF6 provider for the NORTHWND SQL Server, on SQLite (see README).
 using System;
 using System.Data.Common;
 using System.Data.Entity;

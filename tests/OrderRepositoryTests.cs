@@ -33,9 +33,12 @@ public class OrderRepositoryTests
     [Fact]
     public void Update()
     {
-        var order = new NORTHWNDEntities1().Orders.Find(10250);
-        order.ShipCity = "Recife";
-        Assert.Equal("Recife", OrderRepository.Update(order).Single(r => r.OrderID == 10250).ShipCity);
+        foreach (var city in new[] { "Recife", "Natal" })
+        {
+            var order = new NORTHWNDEntities1().Orders.Find(10250);
+            order.ShipCity = city;
+            Assert.Equal(city, OrderRepository.Update(order).Single(r => r.OrderID == 10250).ShipCity);
+        }
     }
 
     [Fact]

@@ -53,6 +53,7 @@ namespace EJGrid.Models
         /// <returns>The list of all order records in the database.</returns>
         public static IList<EditableOrder> Update(Order order)
         {
+            var obj = new NORTHWNDEntities1();
             obj.Entry<Order>(order).State = EntityState.Modified;
             obj.SaveChanges();
             var OrderList = GetAllRecords();
@@ -66,6 +67,7 @@ namespace EJGrid.Models
         /// <returns>The list of all order records in the database.</returns>
         public static IList<EditableOrder> Delete(int OrderID)
         {
+            var obj = new NORTHWNDEntities1();
             var PValue = obj.Orders.Find(OrderID);
             if (PValue != null)
             {
@@ -83,6 +85,7 @@ namespace EJGrid.Models
         /// <returns>The list of all order records in the database.</returns>
         public static IList<EditableOrder> Add(Order order)
         {
+            var obj = new NORTHWNDEntities1();
             obj.Orders.Add(order);
             obj.SaveChanges();
             var OrderList = GetAllRecords();
