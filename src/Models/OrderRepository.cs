@@ -20,7 +20,7 @@ namespace EJGrid.Models
         /// <returns>The list of all order records in the database.</returns>
         public static IList<EditableOrder> GetAllRecords()
         {
-            var orderResults = ((IQueryable<Order>)new NORTHWNDEntities1().Orders).Take(200);
+            var orderResults = new NORTHWNDEntities1().Orders.Take(200);
             var parameter = Expression.Parameter(typeof(Order), "ord");
             var myOrder = Expression.New(typeof(EditableOrder).GetConstructor(new Type[] { }));
             var mappingFromorderToMyorder = Expression.MemberInit(myOrder,
