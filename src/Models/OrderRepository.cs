@@ -56,8 +56,7 @@ namespace EJGrid.Models
             var obj = new NORTHWNDEntities1();
             obj.Entry<Order>(order).State = EntityState.Modified;
             obj.SaveChanges();
-            var OrderList = GetAllRecords();
-            return OrderList;
+            return GetAllRecords();
         }
 
         /// <summary>
@@ -74,8 +73,7 @@ namespace EJGrid.Models
                 obj.Orders.Remove(PValue);
                 obj.SaveChanges();
             }
-            var dataSource = GetAllRecords();
-            return dataSource;
+            return GetAllRecords();
         }
 
         /// <summary>
@@ -88,8 +86,7 @@ namespace EJGrid.Models
             var obj = new NORTHWNDEntities1();
             obj.Orders.Add(order);
             obj.SaveChanges();
-            var OrderList = GetAllRecords();
-            return OrderList;
+            return GetAllRecords();
         }
     }
 }
